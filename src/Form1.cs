@@ -351,11 +351,11 @@ namespace SelmeVex
             {
                 timer1.Interval = 100;
             }
-            snakes[0].direction = 1;
             button1.Visible = false;
             score = 0;
             snakes.Clear();
             snakes.Add(new Snake(PlayingField.Width / 2, PlayingField.Height / 2, 20, 20));
+            snakes[0].direction = 1;
             food = new Food(rand.Next(60, PlayingField.Width - 60), rand.Next(60, PlayingField.Height - 60), 20, 20);
             playing = true;
         }

@@ -140,6 +140,28 @@ namespace SelmeVex.Tests
         }
 
         [Fact]
+        public void RestartAfterLossStartsAFreshSnakeMovingUp()
+        {
+            Form1 form = NewForm(5);
+            PlaceFood(form, true);
+            Tick(form);
+            Snakes(form)[0].Y = 0;
+            Tick(form);
+            Assert.False(form.playing);
+
+            Call(form, "button1_Click", EventArgs.Empty);
+
+            Assert.True(form.playing);
+            Assert.Equal(0, Get<int>(form, "score"));
+            Assert.Equal(50, Interval(form));
+            Snake head = Assert.Single(Snakes(form));
+            int y = head.Y;
+            PlaceFood(form, false);
+            Tick(form);
+            Assert.Equal(y - 20, head.Y);
+        }
+
+        [Fact]
         public void Mode2InvertsTheKeys()
         {
             Form1 form = NewForm(2);
