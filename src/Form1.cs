@@ -9,7 +9,7 @@ namespace SelmeVex
     {
 
 
-        public Form1(Color backColor, Color ForeColor, string text, int mode, int startlength)
+        public Form1(Color backColor, Color foreColor, string text, int mode, int startlength)
         {
             InitializeComponent();
 
@@ -38,18 +38,18 @@ namespace SelmeVex
             food = new Food(rand.Next(60, PlayingField.Width - 60), rand.Next(60, PlayingField.Height - 60), 20, 20);
 
             chosenBackColor = backColor;
-            chosenForeColor = ForeColor;
+            chosenForeColor = foreColor;
 
             this.BackColor = backColor;
             button1.BackColor = backColor;
-            button1.ForeColor = ForeColor;
+            button1.ForeColor = foreColor;
             label1.BackColor = backColor;
             label2.BackColor = backColor;
 
-            label1.ForeColor = ForeColor;
-            label2.ForeColor = ForeColor;
-            pictureBox1.BackColor = ForeColor;
-            label3.ForeColor = ForeColor;
+            label1.ForeColor = foreColor;
+            label2.ForeColor = foreColor;
+            pictureBox1.BackColor = foreColor;
+            label3.ForeColor = foreColor;
 
             label3.BackColor = backColor;
 
